@@ -21,7 +21,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         }
     }
 
-    public static class MMCConnection
+    public static partial class MMCConnection
     {
         public static int ConnectRPC(IPAddress localAddress, IPAddress remoteAddress, CallbackFunc callback)
         {

@@ -4,7 +4,7 @@ using System;
 
 namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
 {
-    public class MMCGroupAxis : MMCAxis
+    public partial class MMCGroupAxis : MMCAxis
     {
         public double Acceleration = 1000;
         public double Deceleration = 1000;

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
 {
-    public class MMCSingleAxis : MMCAxis
+    public partial class MMCSingleAxis : MMCAxis
     {
         public double Acceleration = 100000;
         public double Deceleration = 100000;
