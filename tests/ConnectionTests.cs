@@ -76,5 +76,17 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Assert.Equal("a01", d.Data.SingleAxis.AxisName);
             }
         }
+
+        [Fact]
+        public void OutputContextMenuClearEmptiesTheList()
+        {
+            using (Dashboard d = new Dashboard())
+            {
+                d.Connect();
+                ListBox list = (ListBox)d.Form.Controls.Find("listBoxOut", true)[0];
+                list.ContextMenuStrip.Items[0].PerformClick();
+                Assert.Empty(d.Output);
+            }
+        }
     }
 }

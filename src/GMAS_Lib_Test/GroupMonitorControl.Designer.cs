@@ -48,6 +48,8 @@ namespace GMAS_Lib_test
             this.chbStandby = new System.Windows.Forms.CheckBox();
             this.btnReadStatus = new System.Windows.Forms.Button();
             this.btnGetMembersInfo = new System.Windows.Forms.Button();
+            this.btnEnable = new System.Windows.Forms.Button();
+            this.btnDisable = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -57,6 +59,8 @@ namespace GMAS_Lib_test
             this.groupBox1.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.groupBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox1.Controls.Add(this.btnGetMembersInfo);
+            this.groupBox1.Controls.Add(this.btnEnable);
+            this.groupBox1.Controls.Add(this.btnDisable);
             this.groupBox1.Controls.Add(this.tbParamValue);
             this.groupBox1.Controls.Add(this.btnParamRead);
             this.groupBox1.Controls.Add(this.btnParamWrite);
@@ -291,6 +295,28 @@ namespace GMAS_Lib_test
             this.btnGetMembersInfo.UseVisualStyleBackColor = false;
             this.btnGetMembersInfo.Click += new System.EventHandler(this.btnGetMembersInfo_Click);
             // 
+            // btnEnable
+            // 
+            this.btnEnable.BackColor = System.Drawing.Color.White;
+            this.btnEnable.Location = new System.Drawing.Point(189, 21);
+            this.btnEnable.Name = "btnEnable";
+            this.btnEnable.Size = new System.Drawing.Size(75, 23);
+            this.btnEnable.TabIndex = 13;
+            this.btnEnable.Text = "Enable";
+            this.btnEnable.UseVisualStyleBackColor = false;
+            this.btnEnable.Click += new System.EventHandler(this.btnEnable_Click);
+            // 
+            // btnDisable
+            // 
+            this.btnDisable.BackColor = System.Drawing.Color.White;
+            this.btnDisable.Location = new System.Drawing.Point(270, 21);
+            this.btnDisable.Name = "btnDisable";
+            this.btnDisable.Size = new System.Drawing.Size(75, 23);
+            this.btnDisable.TabIndex = 14;
+            this.btnDisable.Text = "Disable";
+            this.btnDisable.UseVisualStyleBackColor = false;
+            this.btnDisable.Click += new System.EventHandler(this.btnDisable_Click);
+            // 
             // GroupMonitorControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -330,5 +356,7 @@ namespace GMAS_Lib_test
         private System.Windows.Forms.ComboBox cmbParameter;
         private System.Windows.Forms.TextBox tbParamValue;
         private System.Windows.Forms.Button btnGetMembersInfo;
+        private System.Windows.Forms.Button btnEnable;
+        private System.Windows.Forms.Button btnDisable;
     }
 }

@@ -99,6 +99,8 @@ namespace GMAS_Lib_test
             btnReadError.Enabled = enable;
             btnEnableEndMotionEvent.Enabled = enable;
             btnDisableEndMotionEvent.Enabled = enable;
+            btnEnable.Enabled = enable;
+            btnDisable.Enabled = enable;
         }
         #endregion
 
@@ -339,6 +341,7 @@ namespace GMAS_Lib_test
                 MessageBox.Show(ex.ToString(), "MMC Exception");
                 return;
             }
+            ConnectData.ToOutput("Parameter " + param.ToString() + " of group " + ConnectData.GroupAxis.AxisName + " = " + value.ToString());
         }
 
         private void btnGetMembersInfo_Click(object sender, EventArgs e)
@@ -353,6 +356,7 @@ namespace GMAS_Lib_test
                 MessageBox.Show(ex.ToString(), "MMC Exception");
                 return;
             }
+            ConnectData.ToOutput("Members of group " + ConnectData.GroupAxis.AxisName + ": " + string.Join(", ", info.AxisNames));
         }
 
         #endregion // Events

@@ -18,6 +18,8 @@ namespace GMAS_Lib_test
         private ConnectivityData cData;
         private System.Windows.Forms.Panel MovingPanel;
         private System.Windows.Forms.Panel ManagementPanel;
+        private System.Windows.Forms.ContextMenuStrip contextMenuOut;
+        private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.ComponentModel.IContainer components = null;
 
         public SampleForm()
@@ -338,6 +340,10 @@ namespace GMAS_Lib_test
             this.MonitorPanel = new System.Windows.Forms.Panel();
             this.MovingPanel = new System.Windows.Forms.Panel();
             this.ManagementPanel = new System.Windows.Forms.Panel();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuOut = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.clearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuOut.SuspendLayout();
             this.SuspendLayout();
             // 
             // tvExample
@@ -429,6 +435,21 @@ namespace GMAS_Lib_test
             this.listBoxOut.Size = new System.Drawing.Size(644, 82);
             this.listBoxOut.TabIndex = 2;
             this.listBoxOut.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listBoxOut_MouseDown);
+            this.listBoxOut.ContextMenuStrip = this.contextMenuOut;
+            // 
+            // contextMenuOut
+            // 
+            this.contextMenuOut.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.clearToolStripMenuItem});
+            this.contextMenuOut.Name = "contextMenuOut";
+            this.contextMenuOut.Size = new System.Drawing.Size(102, 26);
+            // 
+            // clearToolStripMenuItem
+            // 
+            this.clearToolStripMenuItem.Name = "clearToolStripMenuItem";
+            this.clearToolStripMenuItem.Size = new System.Drawing.Size(101, 22);
+            this.clearToolStripMenuItem.Text = "Clear";
+            this.clearToolStripMenuItem.Click += new System.EventHandler(this.clearToolStripMenuItem_Click);
             // 
             // MonitorPanel
             // 
@@ -467,6 +488,7 @@ namespace GMAS_Lib_test
             this.Name = "SampleForm";
             this.ShowIcon = false;
             this.Text = "Test Application Dashboard";
+            this.contextMenuOut.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
