@@ -53,6 +53,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         public readonly Dictionary<uint, double[][]> Tables = new Dictionary<uint, double[][]>();
         public readonly HashSet<string> Running = new HashSet<string>();
+        public readonly Dictionary<short, MMC_ERROR_REACTION_ENUM> ErrorPolicy = new Dictionary<short, MMC_ERROR_REACTION_ENUM>();
         private uint lastTable;
 
         private Gmas(int handle, CallbackFunc callback)
