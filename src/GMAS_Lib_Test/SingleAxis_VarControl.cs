@@ -233,7 +233,7 @@ namespace GMAS_Lib_test
                             break;
                         }
                     }
-                    textBytes[byteIndex] = byte.Parse(txt.Substring(0, 1));
+                    textBytes[byteIndex] = byte.Parse(txt.Substring(0));
                     piVal._rawData = textBytes;
                     break;
             }
