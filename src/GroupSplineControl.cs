@@ -166,6 +166,7 @@ namespace GMAS_Lib_test
                 }
                 
                 ConnectData.GroupAxis.UnSelectPath(MemHandle, 1);
+                MemHandle = UInt32.MaxValue;
                 ConnectData.ToOutput("UnSelectPath command accepted  for group " + ConnectData.GroupAxis.AxisName);
             }
             catch (MMCException ex)

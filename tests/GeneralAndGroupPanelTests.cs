@@ -256,6 +256,8 @@ namespace MMCLibDotNET_Test_2010.Tests
                                      "UnSelectPath command accepted  for group v01" },
                              d.Output.Skip(d.Output.Count - 7));
                 Assert.Equal(10, d.Data.GetGroupAxes(out _)[1].GetActualPosition());
+                // the path was unselected: a second sequence selects it anew
+                Assert.Null(d.Click(panel, "btnSelectPath"));
             }
         }
 
