@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace GMAS_Lib_test
 {
@@ -68,6 +69,7 @@ namespace GMAS_Lib_test
                 cmbParam.Items.Add(obj);
 
             cmbParam.SelectedIndex = 0;
+            ConnectData_OnDataChange();
         }
 
         void ConnectData_OnDataChange()
@@ -86,9 +88,14 @@ namespace GMAS_Lib_test
             cmbTransMode.Enabled = enable;
             btnSelectPath.Enabled = enable;
             tbPath.Enabled = enable;
+            buttonInitTable.Enabled = enable;
+            btnWrite.Enabled = enable;
+            btnWriteBool.Enabled = enable;
+            btnReadParam.Enabled = enable;
+            btnReadBoolParam.Enabled = enable;
         }
 
-        private void btnSelectPath_Click(object sender, EventArgs e)
+        private async void btnSelectPath_Click(object sender, EventArgs e)
         {
             string strFile = tbPath.Text;
             double[] LengthArr = null;
@@ -153,6 +160,7 @@ namespace GMAS_Lib_test
             // Wait for end of path motion
             UInt16 CoordSysStatus = 0;
             UInt32 groupStatus = 0;
+            Enabled = false;
             try
             {
                 while (true)
@@ -162,7 +170,7 @@ namespace GMAS_Lib_test
                         || (groupStatus & 0x4000) == 0x4000)
                         break;
 
-                    Thread.Sleep(500);
+                    await Task.Delay(500);
                 }
                 
                 ConnectData.GroupAxis.UnSelectPath(MemHandle, 1);
@@ -173,6 +181,7 @@ namespace GMAS_Lib_test
             {
                 MessageBox.Show(ex.ToString(), "MmcException");
             }
+            Enabled = true;
         }
 
         private void buttonInitTable_Click(object sender, EventArgs e)
@@ -203,7 +212,12 @@ namespace GMAS_Lib_test
         private void btnWrite_Click(object sender, EventArgs e)
         {
             MMC_PARAMETER_LIST_ENUM enumParam = (MMC_PARAMETER_LIST_ENUM)cmbParam.SelectedItem;
-            double value = Double.Parse(tbValue.Text);
+            double value;
+            if (!Double.TryParse(tbValue.Text, out value))
+            {
+                MessageBox.Show("Invalid Value");
+                return;
+            }
 
             try
             {
@@ -219,7 +233,12 @@ namespace GMAS_Lib_test
         private void btnWriteBool_Click(object sender, EventArgs e)
         {
             MMC_BOOLEAN_PARAMETER_LIST_ENUM enumParam = (MMC_BOOLEAN_PARAMETER_LIST_ENUM)cmbBoolParam.SelectedItem;
-            uint value = UInt32.Parse(tbBoolValue.Text);
+            uint value;
+            if (!UInt32.TryParse(tbBoolValue.Text, out value))
+            {
+                MessageBox.Show("Invalid Value");
+                return;
+            }
 
             try
             {

@@ -188,6 +188,8 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Dashboard.Fill(panel, "tbParamValue", "25");
                 Assert.Null(d.Click(panel, "btnParamWrite"));
                 Assert.Equal("Parameter MMC_MAX_ACCELERATION_PARAM of group v01 = 25", Run(d, panel, "btnParamRead"));
+                Dashboard.Fill(panel, "tbParamValue", "x");
+                Assert.Equal(": Invalid Value", d.Click(panel, "btnParamWrite"));
                 Assert.Equal("Members of group v01: a01, a02", Run(d, panel, "btnGetMembersInfo"));
                 Assert.Null(d.Click(panel, "btnDisableEndMotionEvent"));
                 Assert.Equal("GroupDisable command accepted  for group v01", Run(d, panel, "btnDisable"));
@@ -284,8 +286,10 @@ namespace MMCLibDotNET_Test_2010.Tests
         {
             using (Dashboard d = new Dashboard())
             {
-                d.Connect();
                 Control panel = d.Select("SplineOperationsNode");
+                Assert.False(Dashboard.Find<Button>(panel, "btnWrite").Enabled); // no group yet
+                d.Connect();
+                panel = d.Select("SplineOperationsNode");
                 Dashboard.Fill(panel, "tbValue", "7");
                 Assert.Null(d.Click(panel, "btnWrite"));
                 Assert.Equal(": Result of ReadParameter = 7\nParam Name = MMC_MAX_VELOCITY_PARAM", d.Click(panel, "btnReadParam"));
@@ -293,6 +297,10 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Assert.Null(d.Click(panel, "btnWriteBool"));
                 Assert.Equal(": Result of ReadBoolParameter = 1\nParam Name = MMC_ENABLE_LIMITS_PARAM", d.Click(panel, "btnReadBoolParam"));
                 Assert.Null(d.Click(panel, "btnWaitFor"));
+                Dashboard.Fill(panel, "tbValue", "x");
+                Dashboard.Fill(panel, "tbBoolValue", "");
+                Assert.Equal(": Invalid Value", d.Click(panel, "btnWrite"));
+                Assert.Equal(": Invalid Value", d.Click(panel, "btnWriteBool"));
             }
         }
     }

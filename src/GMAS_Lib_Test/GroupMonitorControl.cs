@@ -308,13 +308,29 @@ namespace GMAS_Lib_test
                 MessageBox.Show(ex.ToString(), "MMC Exception");
                 return;
             }
+            if (ConnectData.SingleAxis == null)
+                 return;
+
+            try
+            {
+                ConnectData.SingleAxis.DisableEndMotionEvent();
+            }
+            catch (MMCException ex)
+            {
+                MessageBox.Show(ex.ToString(), "MMC Exception");
+            }
         }
 
         private void btnParamWrite_Click(object sender, EventArgs e)
         {
             // Get Selected parameter
             MMC_PARAMETER_LIST_ENUM param = (MMC_PARAMETER_LIST_ENUM)cmbParameter.SelectedItem;
-            double value = double.Parse(tbParamValue.Text);
+            double value;
+            if (!double.TryParse(tbParamValue.Text, out value))
+            {
+                MessageBox.Show("Invalid Value");
+                return;
+            }
 
             try
             {

@@ -105,33 +105,46 @@ namespace GMAS_Lib_test
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            if (!Double.TryParse(tbAcc.Text, out ConnectData.GroupAxis.Acceleration))
+            double value;
+            byte superimposed;
+            if (!Double.TryParse(tbAcc.Text, out value))
                 MessageBox.Show("Acceleration Value Error", "Argument Error");
-            if (!Double.TryParse(tbDec.Text, out ConnectData.GroupAxis.Deceleration))
+            else ConnectData.GroupAxis.Acceleration = value;
+            if (!Double.TryParse(tbDec.Text, out value))
                 MessageBox.Show("Deceleration Value Error", "Argument Error");
-            if (!Double.TryParse(tbJerk.Text, out ConnectData.GroupAxis.Jerk))
+            else ConnectData.GroupAxis.Deceleration = value;
+            if (!Double.TryParse(tbJerk.Text, out value))
                 MessageBox.Show("Jerk Value Error", "Argument Error");
-            if (!Double.TryParse(tbVelocity.Text, out ConnectData.GroupAxis.Velocity))
+            else ConnectData.GroupAxis.Jerk = value;
+            if (!Double.TryParse(tbVelocity.Text, out value))
                 MessageBox.Show("Velocity Value Error", "Argument Error");
-            if (!Byte.TryParse(tbSuperimposed.Text, out ConnectData.GroupAxis.Superimposed))
+            else ConnectData.GroupAxis.Velocity = value;
+            if (!Byte.TryParse(tbSuperimposed.Text, out superimposed))
                 MessageBox.Show("Superimposed Value Error", "Argument Error");
+            else ConnectData.GroupAxis.Superimposed = superimposed;
 
             ConnectData.GroupAxis.CoordSystem = (MC_COORD_SYSTEM_ENUM)cmbCoordSystem.SelectedItem;
             ConnectData.GroupAxis.GroupBufferedMode = (MC_BUFFERED_MODE_ENUM)cmbBuffMode.SelectedItem;
             ConnectData.GroupAxis.TransitionMode = (NC_TRANSITION_MODE_ENUM)cmbTransMode.SelectedItem;
 
-            if (!Double.TryParse(tbAuxPoint0.Text, out ConnectData.GroupAxis.AuxPoint[0]))
+            if (!Double.TryParse(tbAuxPoint0.Text, out value))
                 MessageBox.Show("AuxPoint[0] Value Error", "Argument Error");
-            if (!Double.TryParse(tbAuxPoint1.Text, out ConnectData.GroupAxis.AuxPoint[1]))
+            else ConnectData.GroupAxis.AuxPoint[0] = value;
+            if (!Double.TryParse(tbAuxPoint1.Text, out value))
                 MessageBox.Show("AuxPoint[1] Value Error", "Argument Error");
-            if (!Double.TryParse(tbEndPoint0.Text, out ConnectData.GroupAxis.EndPoint[0]))
+            else ConnectData.GroupAxis.AuxPoint[1] = value;
+            if (!Double.TryParse(tbEndPoint0.Text, out value))
                 MessageBox.Show("EndPoint[0] Value Error", "Argument Error");
-            if (!Double.TryParse(tbEndPoint1.Text, out ConnectData.GroupAxis.EndPoint[1]))
+            else ConnectData.GroupAxis.EndPoint[0] = value;
+            if (!Double.TryParse(tbEndPoint1.Text, out value))
                 MessageBox.Show("EndPoint[1] Value Error", "Argument Error");
-            if (!Double.TryParse(tbTransParam0.Text, out ConnectData.GroupAxis.TransitionParameter[0]))
+            else ConnectData.GroupAxis.EndPoint[1] = value;
+            if (!Double.TryParse(tbTransParam0.Text, out value))
                 MessageBox.Show("TransParam[0] Value Error", "Argument Error");
-            if (!Double.TryParse(tbTransParam1.Text, out ConnectData.GroupAxis.TransitionParameter[1]))
+            else ConnectData.GroupAxis.TransitionParameter[0] = value;
+            if (!Double.TryParse(tbTransParam1.Text, out value))
                 MessageBox.Show("TransParam[1] Value Error", "Argument Error");
+            else ConnectData.GroupAxis.TransitionParameter[1] = value;
         }
     }
 }
