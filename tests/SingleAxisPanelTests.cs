@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 using Xunit;
@@ -164,6 +166,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 d.Click(panel, "btnPowerOn");
                 Dashboard.Fill(panel, "tbHPos", "x");
                 Assert.Equal("Argument Error: Position Value Error", d.Click(panel, "btnHome"));
+                Assert.Equal("PowerOn command successfully completed.", Last(d)); // not homed to 0
                 MMCConnection.CloseConnection(d.Data.Handle);
                 Assert.Equal("Internal Communication Error: Please disconnect and reboot device", d.Click(panel, "btnHome"));
                 Assert.Equal(0, d.Data.Handle);
@@ -176,7 +179,7 @@ namespace MMCLibDotNET_Test_2010.Tests
         {
             using (Dashboard d = new Dashboard())
             {
-                ClosedConnectionBoxes(d, Open(d, "MovingHomeNode"), "btnPowerOn", "btnPowerOff");
+                ClosedConnectionBoxes(d, Open(d, "MovingHomeNode"), "btnPowerOn", "btnPowerOff", "btnSetMode");
             }
         }
 
@@ -284,6 +287,7 @@ namespace MMCLibDotNET_Test_2010.Tests
         {
             using (Dashboard d = new Dashboard())
             {
+                Assert.False(Dashboard.Find<Button>(d.Select("SingleAxisIOControlNode"), "btnPIVarInfo").Enabled); // no axis yet
                 Control panel = Open(d, "SingleAxisIOControlNode");
                 Dashboard.Fill(panel, "tbInputNum", "x");
                 Dashboard.Fill(panel, "tbOutputNum", "x");
@@ -362,6 +366,7 @@ namespace MMCLibDotNET_Test_2010.Tests
         {
             using (Dashboard d = new Dashboard())
             {
+                Assert.False(Dashboard.Find<Button>(d.Select("SingleAxisPI_VarControlNode"), "btnReadVarInfo").Enabled); // no axis yet
                 Control panel = Open(d, "SingleAxisPI_VarControlNode");
                 Dashboard.Fill(panel, "tbIndex", "x");
                 Dashboard.Fill(panel, "tbVarValue", "1");
@@ -385,35 +390,45 @@ namespace MMCLibDotNET_Test_2010.Tests
         [Fact]
         public void SdoCommandsAndObjectsOfEachTypeReadBack()
         {
-            using (Dashboard d = new Dashboard())
+            // a comma machine: the Float value the panel shows is written back as the same number
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                d.Connect();
-                HomeTo(d, "250");
-                Control panel = d.Select("Send Command via SDO");
-                TextBox result = Dashboard.Find<TextBox>(panel, "textBoxRes");
-                Assert.Null(d.Click(panel, "buttonSend")); // "PX"
-                Assert.Equal("250", result.Text);
-                Dashboard.Fill(panel, "textBoxCmd", "UM=5");
-                d.Click(panel, "buttonSend");
-                Dashboard.Fill(panel, "textBoxCmd", "UM");
-                d.Click(panel, "buttonSend");
-                Assert.Equal("5", result.Text);
-                result.Text = "";
-                d.Click(panel, "buttonSendFl");
-                Assert.Equal("5", result.Text);
-
-                ComboBox type = Dashboard.Find<ComboBox>(panel, "comboBoxType");
-                TextBox value = Dashboard.Find<TextBox>(panel, "textBoxVal");
-                foreach (string t in type.Items.Cast<string>())
+                using (Dashboard d = new Dashboard())
                 {
-                    type.Text = t;
-                    value.Text = t == "Float" ? "1.5" : "7";
-                    string written = value.Text;
-                    Assert.Null(d.Click(panel, "buttonWriteSDO"));
-                    value.Text = "";
-                    Assert.Null(d.Click(panel, "buttonReadSDO"));
-                    Assert.Equal(written, value.Text);
+                    d.Connect();
+                    HomeTo(d, "250");
+                    Control panel = d.Select("Send Command via SDO");
+                    TextBox result = Dashboard.Find<TextBox>(panel, "textBoxRes");
+                    Assert.Null(d.Click(panel, "buttonSend")); // "PX"
+                    Assert.Equal("250", result.Text);
+                    Dashboard.Fill(panel, "textBoxCmd", "UM=5");
+                    d.Click(panel, "buttonSend");
+                    Dashboard.Fill(panel, "textBoxCmd", "UM");
+                    d.Click(panel, "buttonSend");
+                    Assert.Equal("5", result.Text);
+                    result.Text = "";
+                    d.Click(panel, "buttonSendFl");
+                    Assert.Equal("5", result.Text);
+
+                    ComboBox type = Dashboard.Find<ComboBox>(panel, "comboBoxType");
+                    TextBox value = Dashboard.Find<TextBox>(panel, "textBoxVal");
+                    foreach (string t in type.Items.Cast<string>())
+                    {
+                        type.Text = t;
+                        value.Text = t == "Float" ? "1.5" : "7";
+                        string written = value.Text;
+                        Assert.Null(d.Click(panel, "buttonWriteSDO"));
+                        value.Text = "";
+                        Assert.Null(d.Click(panel, "buttonReadSDO"));
+                        Assert.Equal(written, value.Text);
+                    }
                 }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
@@ -426,6 +441,12 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Dashboard.Fill(panel, "textBoxCmd", "ZZ");
                 Assert.StartsWith("MMC Exception: ", d.Click(panel, "buttonSend"));
                 Assert.StartsWith("MMC Exception: ", d.Click(panel, "buttonSendFl"));
+                Dashboard.Fill(panel, "textBoxIndex", "");
+                Assert.Equal(": Invalid Value", d.Click(panel, "buttonReadSDO"));
+                Dashboard.Fill(panel, "textBoxIndex", "606D");
+                Dashboard.Fill(panel, "textBoxVal", "x");
+                Assert.Equal(": Invalid Value", d.Click(panel, "buttonWriteSDO"));
+                Dashboard.Fill(panel, "textBoxVal", "7");
                 ClosedConnectionBoxes(d, panel, "buttonReadSDO", "buttonWriteSDO");
             }
         }

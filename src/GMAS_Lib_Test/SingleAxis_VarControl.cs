@@ -69,7 +69,7 @@ namespace GMAS_Lib_test
 
         void ConnectData_OnDataChange()
         {
-
+            Enabled = ConnectData.IsValid && ConnectData.SingleAxis != null;
         }
 
         private void btnReadVarInfo_Click(object sender, EventArgs e)
@@ -186,35 +186,36 @@ namespace GMAS_Lib_test
             }
             VAR_TYPE vType = (VAR_TYPE)cmbVarType.SelectedItem;
             PI_VAR_UNION piVal = new PI_VAR_UNION();
+            bool ok = true;
 
             switch (vType)
             {
                 case VAR_TYPE.FTPI_VT_UNSIGNED8:
-                    piVal._byte = byte.Parse(tbVarValue.Text);
+                    ok = byte.TryParse(tbVarValue.Text, out piVal._byte);
                     break;
 
                 case VAR_TYPE.FTPI_VT_SIGNED8:
-                    piVal.s_byte = sbyte.Parse(tbVarValue.Text);
+                    ok = sbyte.TryParse(tbVarValue.Text, out piVal.s_byte);
                     break;
 
                 case VAR_TYPE.FTPI_VT_SIGNED16:
-                    piVal._int16 = short.Parse(tbVarValue.Text);
+                    ok = short.TryParse(tbVarValue.Text, out piVal._int16);
                     break;
 
                 case VAR_TYPE.FTPI_VT_UNSIGNED16:
-                    piVal._uint16 = ushort.Parse(tbVarValue.Text);
+                    ok = ushort.TryParse(tbVarValue.Text, out piVal._uint16);
                     break;
 
                 case VAR_TYPE.FTPI_VT_SIGNED32:
-                    piVal._int32 = int.Parse(tbVarValue.Text);
+                    ok = int.TryParse(tbVarValue.Text, out piVal._int32);
                     break;
 
                 case VAR_TYPE.FTPI_VT_UNSIGNED32:
-                    piVal._uint32 = uint.Parse(tbVarValue.Text);
+                    ok = uint.TryParse(tbVarValue.Text, out piVal._uint32);
                     break;
 
                 case VAR_TYPE.FTPI_VT_FLOAT:
-                    piVal._single = float.Parse(tbVarValue.Text);
+                    ok = float.TryParse(tbVarValue.Text, out piVal._single);
                     break;
 
                 case VAR_TYPE.FTPI_VT_MESSAGE:
@@ -225,7 +226,7 @@ namespace GMAS_Lib_test
                     int nextCommaPost;
                     while ((nextCommaPost = txt.IndexOf(',')) != -1)
                     {
-                        textBytes[byteIndex] = byte.Parse(txt.Substring(0, nextCommaPost));
+                        ok &= byte.TryParse(txt.Substring(0, nextCommaPost), out textBytes[byteIndex]);
                         txt = txt.Substring(nextCommaPost + 1, txt.Length - (nextCommaPost + 1));
                         byteIndex++;
                         if (byteIndex==2)
@@ -233,9 +234,14 @@ namespace GMAS_Lib_test
                             break;
                         }
                     }
-                    textBytes[byteIndex] = byte.Parse(txt.Substring(0));
+                    ok &= byte.TryParse(txt.Substring(0), out textBytes[byteIndex]);
                     piVal._rawData = textBytes;
                     break;
+            }
+            if (!ok)
+            {
+                MessageBox.Show("Value reading fail");
+                return;
             }
 
             try
@@ -273,7 +279,7 @@ namespace GMAS_Lib_test
 
             try
             {
-                ConnectData.SingleAxis.EthercatReadMemoryRange(addr, ((byte)(2 + 1 + 4 + 1)), out resultBytes);
+                ConnectData.SingleAxis.EthercatReadMemoryRange(addr, length, out resultBytes);
             }
 
             catch (MMCException ex)
@@ -300,9 +306,10 @@ namespace GMAS_Lib_test
             int nextCommaPost=-1;
             int byteIndex = 0;
             byte[] textBytes = new byte[2 + 1 + 4 + 1];
+            bool ok = true;
             while ((nextCommaPost = txt.IndexOf(',')) != -1)
             {
-                textBytes[byteIndex] = byte.Parse(txt.Substring(0, nextCommaPost));
+                ok &= byte.TryParse(txt.Substring(0, nextCommaPost), out textBytes[byteIndex]);
                 txt = txt.Substring(nextCommaPost + 1, txt.Length - (nextCommaPost + 1));
                 byteIndex++;
                 if (byteIndex == (2 + 1 + 4 ))
@@ -311,7 +318,12 @@ namespace GMAS_Lib_test
                 }
             }
 
-            textBytes[byteIndex] = byte.Parse(txt.Substring(0));
+            ok &= byte.TryParse(txt.Substring(0), out textBytes[byteIndex]);
+            if (!ok)
+            {
+                MessageBox.Show("Value reading fail");
+                return;
+            }
 
             txt = tbLength.Text;
             byte length;
@@ -404,19 +416,20 @@ namespace GMAS_Lib_test
 
             LARGE_VAR_TYPE vType = (LARGE_VAR_TYPE)cmbLargeVarType.SelectedItem;
             PI_LARGE_VAR_UNION piVal = new PI_LARGE_VAR_UNION();
+            bool ok = true;
 
             switch (vType)
             {
                 case LARGE_VAR_TYPE.FTPI_VT_DOUBLE64:
-                    piVal._double = double.Parse(tbVarValue.Text);
+                    ok = double.TryParse(tbVarValue.Text, out piVal._double);
                     break;
 
                 case LARGE_VAR_TYPE.FTPI_VT_UNSIGNED64:
-                    piVal._uint64 = ulong.Parse(tbVarValue.Text);
+                    ok = ulong.TryParse(tbVarValue.Text, out piVal._uint64);
                     break;
 
                 case LARGE_VAR_TYPE.FTPI_VT_SIGNED64:
-                    piVal._int64 = long.Parse(tbVarValue.Text);
+                    ok = long.TryParse(tbVarValue.Text, out piVal._int64);
                     break;
 
                 case LARGE_VAR_TYPE.FTPI_VT_BYTE_ARRAY:
@@ -427,7 +440,7 @@ namespace GMAS_Lib_test
                     int nextCommaPost;
                     while ((nextCommaPost = txt.IndexOf(',')) != -1)
                     {
-                        textBytes[byteIndex] = byte.Parse(txt.Substring(0, nextCommaPost));
+                        ok &= byte.TryParse(txt.Substring(0, nextCommaPost), out textBytes[byteIndex]);
                         txt = txt.Substring(nextCommaPost + 1, txt.Length - (nextCommaPost + 1));
                         byteIndex++;
                         if (byteIndex == 9)
@@ -435,10 +448,15 @@ namespace GMAS_Lib_test
                             break;
                         }
                     }
-                    textBytes[byteIndex] = byte.Parse(txt.Substring(0));
+                    ok &= byte.TryParse(txt.Substring(0), out textBytes[byteIndex]);
                     for (int i = 0; i < 10; i++)
                         piVal._rawData[i] = textBytes[i];
                     break;
+            }
+            if (!ok)
+            {
+                MessageBox.Show("Value reading fail");
+                return;
             }
 
             try

@@ -131,6 +131,10 @@ namespace MMCLibDotNET_Test_2010
             {
                 MessageBox.Show(ex.ToString(), "MMC Exception");
             }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("Invalid Value");
+            }
         }
 
         private void buttonWriteSDO_Click(object sender, EventArgs e)
@@ -167,7 +171,7 @@ namespace MMCLibDotNET_Test_2010
                         ConnectData.SingleAxis.DownloadSDO(Index, SubIndex, u, 500);
                         break;
                     case "Float":
-                        float f = float.Parse(textBoxVal.Text);
+                        float f = float.Parse(textBoxVal.Text, NumberStyles.Float, CultureInfo.InvariantCulture);
                         ConnectData.SingleAxis.DownloadSDO(Index, SubIndex, f, 500);
                         break;
 
@@ -176,6 +180,10 @@ namespace MMCLibDotNET_Test_2010
             catch (MMCException ex)
             {
                 MessageBox.Show(ex.ToString(), "MMC Exception");
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("Invalid Value");
             }
         }
 

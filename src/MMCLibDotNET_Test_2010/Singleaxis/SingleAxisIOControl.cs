@@ -62,6 +62,10 @@ namespace GMAS_Lib_test
             btnCancelVirtualEncoder.Enabled = enable;
             tbInputNum.Enabled = enable;
             tbOutputNum.Enabled = enable;
+            btnSetDigOutput.Enabled = enable;
+            btnPIVarInfo.Enabled = enable;
+            btnRW_Memory.Enabled = enable;
+            btnRW_LargeVars.Enabled = enable;
         }
 
         private void btnGetDigInput_Click(object sender, EventArgs e)
@@ -191,25 +195,39 @@ namespace GMAS_Lib_test
 
         private void btnPIVarInfo_Click(object sender, EventArgs e)
         {
-            NC_PI_ENTRY pi = new NC_PI_ENTRY();
-            ConnectData.SingleAxis.GetPIVarInfo(0, PIVarDirection.PI_INPUT, ref pi);
+            try
+            {
+                NC_PI_ENTRY pi = new NC_PI_ENTRY();
+                ConnectData.SingleAxis.GetPIVarInfo(0, PIVarDirection.PI_INPUT, ref pi);
 
-            PI_VAR_UNION pi_var_union = new PI_VAR_UNION();
-            ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union);
+                PI_VAR_UNION pi_var_union = new PI_VAR_UNION();
+                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union);
 
-            pi_var_union._uint32 = (uint)10;
-            ConnectData.SingleAxis.WritePIVar(0, pi_var_union, VAR_TYPE.NC_UINT32_TYPE);
+                pi_var_union._uint32 = (uint)10;
+                ConnectData.SingleAxis.WritePIVar(0, pi_var_union, VAR_TYPE.NC_UINT32_TYPE);
 
-            PI_VAR_UNION pi_var_union1 = new PI_VAR_UNION();
-            ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union1);
-
+                PI_VAR_UNION pi_var_union1 = new PI_VAR_UNION();
+                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union1);
+            }
+            catch (MMCException ex)
+            {
+                MessageBox.Show(ex.ToString(), "MMC Exception");
+            }
         }
 
         private void btnRW_Memory_Click(object sender, EventArgs e)
         {
             byte[] mem;
             int i;
-            ConnectData.SingleAxis.EthercatReadMemoryRange(0, 8, out mem);
+            try
+            {
+                ConnectData.SingleAxis.EthercatReadMemoryRange(0, 8, out mem);
+            }
+            catch (MMCException ex)
+            {
+                MessageBox.Show(ex.ToString(), "MMC Exception");
+                return;
+            }
             for (i = 0; i < 8; i++) mem[i] = (byte)i;
             try
             {
@@ -232,7 +250,14 @@ namespace GMAS_Lib_test
         private void btnRW_LargeVars_Click(object sender, EventArgs e)
         {
             PI_LARGE_VAR_UNION pi_var_union1 = new PI_LARGE_VAR_UNION();
-            ConnectData.SingleAxis.ReadLargePIVar(0, PIVarDirection.PI_INPUT, LARGE_VAR_TYPE.NC_EC_TYPE_MEM_READ_REQ, ref pi_var_union1);
+            try
+            {
+                ConnectData.SingleAxis.ReadLargePIVar(0, PIVarDirection.PI_INPUT, LARGE_VAR_TYPE.NC_EC_TYPE_MEM_READ_REQ, ref pi_var_union1);
+            }
+            catch (MMCException ex)
+            {
+                MessageBox.Show(ex.ToString(), "MMC Exception");
+            }
         }
     }
 }

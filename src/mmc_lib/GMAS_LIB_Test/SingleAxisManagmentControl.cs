@@ -129,14 +129,19 @@ namespace GMAS_Lib_test
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            if (!Double.TryParse(tbAcc.Text, out ConnectData.SingleAxis.Acceleration))
+            double value;
+            if (!Double.TryParse(tbAcc.Text, out value))
                 MessageBox.Show("Acceleration Value Error", "Argument Error");
-            if (!Double.TryParse(tbDec.Text, out ConnectData.SingleAxis.Deceleration))
+            else ConnectData.SingleAxis.Acceleration = value;
+            if (!Double.TryParse(tbDec.Text, out value))
                 MessageBox.Show("Deceleration Value Error", "Argument Error");
-            if (!Double.TryParse(tbJerk.Text, out ConnectData.SingleAxis.Jerk))
+            else ConnectData.SingleAxis.Deceleration = value;
+            if (!Double.TryParse(tbJerk.Text, out value))
                 MessageBox.Show("Jerk Value Error", "Argument Error");
-            if (!Double.TryParse(tbVelocity.Text, out ConnectData.SingleAxis.Velocity))
+            else ConnectData.SingleAxis.Jerk = value;
+            if (!Double.TryParse(tbVelocity.Text, out value))
                 MessageBox.Show("Velocity Value Error", "Argument Error");
+            else ConnectData.SingleAxis.Velocity = value;
             ConnectData.SingleAxis.Direction = (MC_DIRECTION_ENUM)cmbDir.SelectedItem;
             ConnectData.SingleAxis.HomeBufferedMode = (MC_BUFFERED_MODE_ENUM)cmbBuffMode.SelectedItem;
         }

@@ -337,7 +337,10 @@ namespace GMAS_Lib_test
             else
             {
                 if (!double.TryParse(tbHPos.Text, out hParam.dbPosition))
+                {
                     MessageBox.Show("Position Value Error", "Argument Error");
+                    return;
+                }
             }
 
             hParam.eBufferMode = (MC_BUFFERED_MODE_ENUM)cmbBuffMode.SelectedItem;
@@ -350,7 +353,10 @@ namespace GMAS_Lib_test
             else
             {
                if (!float.TryParse(tbAcc.Text,out hParam.fAcceleration ))
+                {
                     MessageBox.Show("Acceleration Value Error", "Argument Error");
+                    return;
+                }
             }
 
             if ((tbDistanceLimit.Text == null) || (tbDistanceLimit.Text == String.Empty))
@@ -358,7 +364,10 @@ namespace GMAS_Lib_test
             else
             {
                 if (!float.TryParse(tbDistanceLimit.Text, out hParam.fDistanceLimit))
+                {
                     MessageBox.Show("Distance Value Error", "Argument Error");
+                    return;
+                }
             }
 
             if ((tbTimeLimit.Text == null) || (tbTimeLimit.Text == String.Empty))
@@ -366,7 +375,10 @@ namespace GMAS_Lib_test
             else
             {
                 if (!uint.TryParse(tbTimeLimit.Text, out hParam.uiTimeLimit))
+                {
                     MessageBox.Show("Time Limit Value Error", "Argument Error");
+                    return;
+                }
             }
 
             if ((tbTorqLimit.Text == null) || (tbTorqLimit.Text == String.Empty))
@@ -374,7 +386,10 @@ namespace GMAS_Lib_test
             else
             {
                 if (!float.TryParse(tbTorqLimit.Text, out hParam.fTorqueLimit))
+                {
                     MessageBox.Show("Torque Limit Value Error", "Argument Error");
+                    return;
+                }
             }
 
             if ((tbVelocity.Text == null) || (tbVelocity.Text == String.Empty))
@@ -382,7 +397,10 @@ namespace GMAS_Lib_test
             else
             {
                 if (!float.TryParse(tbVelocity.Text, out hParam.fVelocity))
+                {
                     MessageBox.Show("Velocity Limit Value Error", "Argument Error");
+                    return;
+                }
             }
 
             // output parameters
@@ -407,7 +425,16 @@ namespace GMAS_Lib_test
 
         private void btnSetMode_Click(object sender, EventArgs e)
         {
-            OPM402 opmode = ConnectData.SingleAxis.GetOpMode();
+            OPM402 opmode;
+            try
+            {
+                opmode = ConnectData.SingleAxis.GetOpMode();
+            }
+            catch (MMCException exp)
+            {
+                MessageBox.Show(exp.ToString(), "MMC Exception");
+                return;
+            }
             // Checking the homing operational mode
             if (opmode != OPM402.Homing)
             {
@@ -418,6 +445,7 @@ namespace GMAS_Lib_test
                 catch (MMCException exp)
                 {
                     MessageBox.Show(exp.ToString(), "Homing Control");
+                    return;
                 }
                 String str1 = "Operated Mode successfully changed to " + OPM402.Homing.ToString();
                 ConnectData.ToOutput(str1);
