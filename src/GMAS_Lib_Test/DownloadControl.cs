@@ -35,14 +35,15 @@ namespace MMCLibDotNET_Test_2010
 
         private void buttonBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "Firmware (*.gms)|*.gms|All Files (*.*)|*.*";
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Filter = "Firmware (*.gms)|*.gms|All Files (*.*)|*.*";
 
-            if (ofd.ShowDialog() != DialogResult.OK)
-                return;
+                if (ofd.ShowDialog() != DialogResult.OK)
+                    return;
 
-            textBoxPath.Text = ofd.FileName;
-
+                textBoxPath.Text = ofd.FileName;
+            }
         }
 
         private void buttonDown_Click(object sender, EventArgs e)

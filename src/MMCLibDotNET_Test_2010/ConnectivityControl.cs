@@ -138,16 +138,18 @@ namespace GMAS_Lib_test
         private void btnSetGroup_Click(object sender, EventArgs e)
         {
             GroupMembersInfo info;
+            MMCGroupAxis group;
             try
             {
-                ConnectData.GroupAxis = new MMCGroupAxis(tbGroupName.Text, ConnectData.Handle);
-                info = ConnectData.GroupAxis.GetGroupMembersInfo();
+                group = new MMCGroupAxis(tbGroupName.Text, ConnectData.Handle);
+                info = group.GetGroupMembersInfo();
             }
             catch (MMCException ex)
             {
                 MessageBox.Show(ex.ToString(), "MMC Exception");
                 return;
             }
+            ConnectData.GroupAxis = group;
             ConnectData.ClearGroupAxes();
             foreach (string name in info.AxisNames)
                 ConnectData.AddGroupAxis(name);

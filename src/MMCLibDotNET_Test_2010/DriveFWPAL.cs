@@ -55,13 +55,15 @@ namespace MMCLibDotNET_Test_2010
 
         private void Browse(TextBox textBox)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "All Files (*.*)|*.*";
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Filter = "All Files (*.*)|*.*";
 
-            if (ofd.ShowDialog() != DialogResult.OK)
-                return;
+                if (ofd.ShowDialog() != DialogResult.OK)
+                    return;
 
-            textBox.Text = ofd.FileName;
+                textBox.Text = ofd.FileName;
+            }
         }
 
         private void buttonBrowseFW_Click(object sender, EventArgs e)

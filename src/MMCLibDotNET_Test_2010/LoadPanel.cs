@@ -8,7 +8,7 @@ namespace GMAS_Lib_test
     {
         private Panel panel;
         private ConnectivityData connectData;
-        private uint memHandle;
+        private uint memHandle = UInt32.MaxValue;
         private Label label1;
         private TextBox textBoxFileName;
         private Button buttonLoad;
@@ -64,6 +64,11 @@ namespace GMAS_Lib_test
                 MessageBox.Show("Invalid connection handler", "CAM Table");
                 return;
             }
+            if (memHandle == UInt32.MaxValue)
+            {
+                MessageBox.Show("No table loaded", "CAM Table");
+                return;
+            }
 
             try
             {
@@ -75,6 +80,7 @@ namespace GMAS_Lib_test
                 return;
             }
             ConnectData.ToOutput(string.Format("CAM table unloaded. Memory handle = {0}", memHandle));
+            memHandle = UInt32.MaxValue;
         }
 
         protected override void Dispose(bool disposing)

@@ -32,10 +32,7 @@ namespace GMAS_Lib_test
 
             if ((data.Length - counter) > 0) //StrData;//UTF-8
             {
-                char[] chars = new char[data.Length-counter];
-                for (int i = 0; i < chars.Length; i++)
-                    chars[i] = (char)data[counter+i];
-                StrData = new string(chars);
+                StrData = System.Text.Encoding.UTF8.GetString(data, counter, data.Length - counter);
 
             }
 
@@ -77,7 +74,7 @@ namespace GMAS_Lib_test
             set
             {
                 handle = value;
-                if ((handle != 0) && (single != null))
+                if ((handle != 0) && ((single != null) || (group != null)))
                     IsValid = true;
                 else
                     IsValid = false;

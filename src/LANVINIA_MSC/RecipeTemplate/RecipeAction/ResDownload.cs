@@ -91,12 +91,14 @@ namespace MMCLibDotNET_Test_2010
 
         private void buttonBrowseRes_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "G-MAS Resource file (MMCResources.xml)|MMCResources.xml";
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "G-MAS Resource file (MMCResources.xml)|MMCResources.xml";
 
-            if (dlg.ShowDialog() != DialogResult.OK) return;
+                if (dlg.ShowDialog() != DialogResult.OK) return;
 
-            textBoxPathRes.Text = dlg.FileName;
+                textBoxPathRes.Text = dlg.FileName;
+            }
         }
 
         private void buttonDownRes_Click(object sender, EventArgs e)
@@ -147,12 +149,14 @@ namespace MMCLibDotNET_Test_2010
 
         private void buttonBrowseCfg_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "G-MAS ECAT configuration file (Cfg.xml)|Cfg.xml";
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "G-MAS ECAT configuration file (Cfg.xml)|Cfg.xml";
 
-            if (dlg.ShowDialog() != DialogResult.OK) return;
+                if (dlg.ShowDialog() != DialogResult.OK) return;
 
-            textBoxPathCfg.Text = dlg.FileName;
+                textBoxPathCfg.Text = dlg.FileName;
+            }
         }
 
         private void buttonDownCfg_Click(object sender, EventArgs e)
