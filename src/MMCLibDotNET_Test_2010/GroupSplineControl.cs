@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace GMAS_Lib_test
@@ -199,7 +198,7 @@ namespace GMAS_Lib_test
                                                       0x3C,
                                                       0x05,
                                                       ConnectData.GroupAxis.AxisReference, 
-                                                      (ushort)2,
+                                                      2,
                                                       true, true, false, false, true);
             }
             catch (MMCException ex)

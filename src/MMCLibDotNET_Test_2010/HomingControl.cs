@@ -278,15 +278,7 @@ namespace GMAS_Lib_test
         {
             try
             {
-                try
-                {
-                    ConnectData.SingleAxis.PowerOff(MC_BUFFERED_MODE_ENUM.mcAborting);
-                }
-                catch (MMCException exp)
-                {
-                    MessageBox.Show(exp.ToString(), "MMC Exception");
-                    return;
-                }
+                ConnectData.SingleAxis.PowerOff(MC_BUFFERED_MODE_ENUM.mcAborting);
             }
             catch (MMCException exp)
             {

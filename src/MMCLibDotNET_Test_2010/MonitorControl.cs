@@ -99,17 +99,17 @@ namespace GMAS_Lib_test
 
         private void btnReadOpMode_Click(object sender, System.EventArgs e)
         {
-            OPM402 opMode = (OPM402)(-1);
+            OPM402 opMode;
             try
             {
-                opMode = (OPM402)ConnectData.SingleAxis.GetOpMode();
+                opMode = ConnectData.SingleAxis.GetOpMode();
             }
             catch (MMCException except)
             {
                 MessageBox.Show(except.ToString(), "MMC Exception");
                 return;
             }
-            string outStr = "Operation successfully accepted. Mode = " + ((OPM402)opMode).ToString();
+            string outStr = "Operation successfully accepted. Mode = " + opMode.ToString();
             ConnectData.ToOutput(outStr);
         }
 
@@ -155,11 +155,9 @@ namespace GMAS_Lib_test
                                    );
             uint errstate = 0x40000000;
             MC_STATE_SINGLE state = 0;
-            uint res;
             if((status & errstate) == errstate) // legal state
             {
-                res = status & mask;
-                state = (MC_STATE_SINGLE)res;
+                state = (MC_STATE_SINGLE)(status & mask);
             }
             else
             {
@@ -208,7 +206,7 @@ namespace GMAS_Lib_test
                 MessageBox.Show(except.ToString(), "MMC Exception");
                 return;
             }
-            string outStr = "Value of Parameter " + ((MMC_BOOLEAN_PARAMETER_LIST_ENUM)param).ToString() + " successfully accepted. Value = " + value.ToString();
+            string outStr = "Value of Parameter " + param.ToString() + " successfully accepted. Value = " + value.ToString();
             ConnectData.ToOutput(outStr);
         }
 

@@ -64,7 +64,7 @@ namespace MMCLibDotNET_Test_2010
             {
                 buttonDownRes.Enabled = connectData.Handle != 0;
 
-                if (connectData.IsCANInternal == true)
+                if (connectData.IsCANInternal)
                 {
                     textBoxPathCfg.Enabled = false;
                     buttonBrowseCfg.Enabled = false;

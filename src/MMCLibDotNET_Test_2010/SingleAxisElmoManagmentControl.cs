@@ -89,11 +89,6 @@ namespace GMAS_Lib_test
 
         #region protected methods
 
-        private void OnMouseOver(object sender, EventArgs e)
-        {
-           
-        }
-
         private void OnLoad(object sender, EventArgs e)
         {
             this.Visible = true;
@@ -151,7 +146,6 @@ namespace GMAS_Lib_test
 			float value_float;
 			if(!float.TryParse(tbValue.Text, out value_float))
 			{
-				type_int = false;
 				MessageBox.Show("Invalid Value "+tbValue.Text);
 				return;
 			}

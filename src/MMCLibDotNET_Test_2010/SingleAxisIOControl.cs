@@ -137,7 +137,7 @@ namespace GMAS_Lib_test
             try
             {
                 accValue = ConnectData.SingleAxis.GetDigOutputs(output);
-                UInt32 value = ConnectData.SingleAxis.GetDigOutputs32bit(output);
+                ConnectData.SingleAxis.GetDigOutputs32bit(output);
             }
             catch (MMCException ex)
             {
@@ -203,7 +203,7 @@ namespace GMAS_Lib_test
                 PI_VAR_UNION pi_var_union = new PI_VAR_UNION();
                 ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union);
 
-                pi_var_union._uint32 = (uint)10;
+                pi_var_union._uint32 = 10;
                 ConnectData.SingleAxis.WritePIVar(0, pi_var_union, VAR_TYPE.NC_UINT32_TYPE);
 
                 PI_VAR_UNION pi_var_union1 = new PI_VAR_UNION();

@@ -36,13 +36,11 @@ namespace GMAS_Lib_test
             ConnectData.OnDataChange += new ConnectivityData.DataChange(ConnectData_OnDataChange);
             foreach (object o in Enum.GetValues(typeof(MC_DIRECTION_ENUM)))
             {
-                object i = (object)o;
-                cmbDir.Items.Add(i);
+                cmbDir.Items.Add(o);
             }
             foreach (object o in Enum.GetValues(typeof(MC_BUFFERED_MODE_ENUM)))
             {
-                object i = (object)o;
-                cmbBuffMode.Items.Add(i);
+                cmbBuffMode.Items.Add(o);
             }
             ConnectData_OnDataChange();
         }
@@ -59,7 +57,7 @@ namespace GMAS_Lib_test
                 tbJerk.Text = ConnectData.SingleAxis.Jerk.ToString();
                 tbVelocity.Text = ConnectData.SingleAxis.Velocity.ToString();
                 cmbBuffMode.SelectedItem = ConnectData.SingleAxis.HomeBufferedMode;
-                cmbDir.SelectedItem = (ConnectData.SingleAxis.Direction);
+                cmbDir.SelectedItem = ConnectData.SingleAxis.Direction;
             }
         }
 
@@ -67,7 +65,7 @@ namespace GMAS_Lib_test
         {
             if (enable)
             {
-                label1.Text = "For Axis " + ((MMCAxis)ConnectData.SingleAxis).AxisName;
+                label1.Text = "For Axis " + ConnectData.SingleAxis.AxisName;
             }
             else
             {

@@ -275,7 +275,7 @@ namespace GMAS_Lib_test
                 return;
             }
 
-            byte[] resultBytes = new byte[length];
+            byte[] resultBytes;
 
             try
             {
@@ -287,10 +287,6 @@ namespace GMAS_Lib_test
                 MessageBox.Show(ex.ToString(), "MMC Exception");
                 return;
             }
-
-            char[] txtChars = new char[resultBytes.Length];
-            for (int i = 0; i < txtChars.Length; i++)
-                txtChars[i] = (char)resultBytes[i];
 
             string resultText = string.Empty;
             for (int i = 0; i < resultBytes.Length; i++)

@@ -17,17 +17,14 @@ namespace GMAS_Lib_test
 
         public void Init(byte[] data)
         {
-            ushort tempUshort; uint tempulonga; uint tempulongb;
             int counter = 0;
-            tempUshort = InternalArgs.SwappedParam.Swap(BitConverter.ToUInt16(data, counter)); //ushort FuncID;
+            FuncID = (MC_FUNC_IDS)InternalArgs.SwappedParam.Swap(BitConverter.ToUInt16(data, counter)); //ushort FuncID;
             counter += sizeof(UInt16);
-            FuncID = (MC_FUNC_IDS)tempUshort;
-            InternalArgs.SwappedParam sp = new InternalArgs.SwappedParam();
             Dummy = InternalArgs.SwappedParam.Swap(BitConverter.ToInt16(data, counter)); //ushort Dummy
             counter += sizeof(Int16);
-            tempulonga = InternalArgs.SwappedParam.Swap(BitConverter.ToUInt32(data, counter));//    // FLong; unsigned 32
+            FLong = InternalArgs.SwappedParam.Swap(BitConverter.ToUInt32(data, counter));    // FLong; unsigned 32
             counter += sizeof(UInt32);
-            tempulongb = InternalArgs.SwappedParam.Swap(BitConverter.ToUInt32(data, counter));    // SLong; unsigned 32
+            SLong = InternalArgs.SwappedParam.Swap(BitConverter.ToUInt32(data, counter));    // SLong; unsigned 32
             counter += sizeof(UInt32);
 
             if ((data.Length - counter) > 0) //StrData;//UTF-8
@@ -35,10 +32,6 @@ namespace GMAS_Lib_test
                 StrData = System.Text.Encoding.UTF8.GetString(data, counter, data.Length - counter);
 
             }
-
-            // Assignemnts
-            FLong = tempulonga;
-            SLong = tempulongb;
 
         }
     }
@@ -189,10 +182,6 @@ namespace GMAS_Lib_test
                 OutList.SelectedIndex = (OutList.Items.Count - 1);
             }
 
-        }
-
-        public void Show(string str, System.Drawing.Color clr)
-        {
         }
 
         #endregion
