@@ -207,7 +207,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Assert.Equal("Elmo SetArray command successfully Accepted.", Last(d));
                 d.Click(panel, "btnGetArrayValue");
                 Assert.Equal("FuncID = ELMO_GET_ARRAY, FLong = 7, SLong = 0, StrData = CA[2]", Last(d));
-                Assert.Equal(2ul, d.Data.AsyncRequst);
+                Assert.Equal(2ul, d.Data.AsyncRequest);
                 Assert.Equal(2ul, d.Data.AsyncResponse);
 
                 Dashboard.Fill(panel, "tbCmd", "UM");
@@ -347,7 +347,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 {
                     large.SelectedItem = t;
                     value.Text = "-5000000000".Substring(t == LARGE_VAR_TYPE.FTPI_VT_UNSIGNED64 ? 1 : 0);
-                    d.Click(panel, "button1");
+                    d.Click(panel, "btnWriteLargeVar");
                     string written = value.Text;
                     value.Text = "";
                     d.Click(panel, "btnReadLargeVar");
@@ -355,7 +355,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 }
                 large.SelectedItem = LARGE_VAR_TYPE.FTPI_VT_BYTE_ARRAY;
                 Dashboard.Fill(panel, "tbByteArr", "10,11,12,13,14,15,16,17,18,19");
-                d.Click(panel, "button1");
+                d.Click(panel, "btnWriteLargeVar");
                 d.Click(panel, "btnReadLargeVar");
                 Assert.Equal("Read Large Byte Array completed. Results= '10'11'12'13'14'15'16'17'18'19'", Last(d));
             }
@@ -370,7 +370,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Control panel = Open(d, "SingleAxisPI_VarControlNode");
                 Dashboard.Fill(panel, "tbIndex", "x");
                 Dashboard.Fill(panel, "tbVarValue", "1");
-                foreach (string button in new[] { "btnReadVarInfo", "btnRead_var", "btnWriteVar", "btnReadLargeVar", "button1" })
+                foreach (string button in new[] { "btnReadVarInfo", "btnRead_var", "btnWriteVar", "btnReadLargeVar", "btnWriteLargeVar" })
                     Assert.Equal(": Index reading fail", d.Click(panel, button));
                 Dashboard.Fill(panel, "tbAddr", "x");
                 Assert.Equal(": Length reading fail", d.Click(panel, "btnWriteMemory"));
@@ -383,7 +383,7 @@ namespace MMCLibDotNET_Test_2010.Tests
                 Dashboard.Fill(panel, "tbLength", "9"); // more than the 8 bytes written
                 Assert.StartsWith("MMC Exception: ", d.Click(panel, "btnWriteMemory"));
                 Dashboard.Fill(panel, "tbIndex", "0");
-                ClosedConnectionBoxes(d, panel, "btnReadVarInfo", "btnRead_var", "btnWriteVar", "btnReadMemory", "btnReadLargeVar", "button1");
+                ClosedConnectionBoxes(d, panel, "btnReadVarInfo", "btnRead_var", "btnWriteVar", "btnReadMemory", "btnReadLargeVar", "btnWriteLargeVar");
             }
         }
 

@@ -157,14 +157,14 @@ namespace GMAS_Lib_test
             }
 
             // Wait for end of path motion
-            UInt16 CoordSysStatus = 0;
+            UInt16 errorValue = 0;
             UInt32 groupStatus = 0;
             Enabled = false;
             try
             {
                 while (true)
                 {
-                    groupStatus = ConnectData.GroupAxis.GroupReadStatus(ref CoordSysStatus);
+                    groupStatus = ConnectData.GroupAxis.GroupReadStatus(ref errorValue);
                     if ((groupStatus & 0x20000) == 0x20000
                         || (groupStatus & 0x4000) == 0x4000)
                         break;

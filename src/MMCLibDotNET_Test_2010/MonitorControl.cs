@@ -153,9 +153,9 @@ namespace GMAS_Lib_test
                                      (ushort) MC_STATE_SINGLE.MC_SYNCHRONIZED_MOTION |
                                      (ushort) MC_STATE_SINGLE.MC_HOMING_SINGLE
                                    );
-            uint errstate = 0x40000000;
+            uint statusValid = 0x40000000;
             MC_STATE_SINGLE state = 0;
-            if((status & errstate) == errstate) // legal state
+            if((status & statusValid) == statusValid) // legal state
             {
                 state = (MC_STATE_SINGLE)(status & mask);
             }

@@ -194,12 +194,12 @@ namespace GMAS_Lib_test
 				if (ConnectData.IsValid )
 				{
 					ConnectData.SingleAxis.ElmoGetAsyncIntArray(name, index);
-					ConnectData.AsyncRequst ++;
+					ConnectData.AsyncRequest ++;
 				}
 			}
-			catch (MMCException ex2)
+			catch (MMCException ex)
 			{
-				MessageBox.Show(ex2.ToString(),"MMC Exception");
+				MessageBox.Show(ex.ToString(),"MMC Exception");
 			}
 
 		}
@@ -250,12 +250,12 @@ namespace GMAS_Lib_test
                 if (ConnectData.IsValid )
                 {
                     ConnectData.SingleAxis.ElmoGetAsyncIntParam(name);
-                    ConnectData.AsyncRequst++;
+                    ConnectData.AsyncRequest++;
                 }
 			}
-			catch (MMCException ex2)
+			catch (MMCException ex)
 			{
-				MessageBox.Show(ex2.ToString(),"MMC Exception");
+				MessageBox.Show(ex.ToString(),"MMC Exception");
 			}
 		}
 
@@ -272,9 +272,9 @@ namespace GMAS_Lib_test
 			{
 				ConnectData.SingleAxis.ElmoCallAsync(cmd);
 			}
-			catch (MMCException ex2)
+			catch (MMCException ex)
 			{
-				MessageBox.Show(ex2.ToString(),"MMC Exception");
+				MessageBox.Show(ex.ToString(),"MMC Exception");
 			}
 		}
 
@@ -293,9 +293,9 @@ namespace GMAS_Lib_test
 				ConnectData.SingleAxis.WaitUntilConditionFB(ExpectedPosition, Direction, Window, Operation, NotSuccessfulCount,
 					 StatusPeriod);
 			}
-			catch (MMCException ex2)
+			catch (MMCException ex)
 			{
-				MessageBox.Show(ex2.ToString(), "MMC Exception");
+				MessageBox.Show(ex.ToString(), "MMC Exception");
 			}
 		}
 		#endregion

@@ -50,7 +50,7 @@ namespace GMAS_Lib_test
             this.cmbLargeVarType = new System.Windows.Forms.ComboBox();
             this.label8 = new System.Windows.Forms.Label();
             this.btnReadLargeVar = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnWriteLargeVar = new System.Windows.Forms.Button();
             this.tbByteArr = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
@@ -246,15 +246,15 @@ namespace GMAS_Lib_test
             this.btnReadLargeVar.UseVisualStyleBackColor = true;
             this.btnReadLargeVar.Click += new System.EventHandler(this.btnReadLargeVar_Click);
             // 
-            // button1
+            // btnWriteLargeVar
             // 
-            this.button1.Location = new System.Drawing.Point(123, 80);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(92, 23);
-            this.button1.TabIndex = 22;
-            this.button1.Text = "Write Large";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnWriteLargeVar.Location = new System.Drawing.Point(123, 80);
+            this.btnWriteLargeVar.Name = "btnWriteLargeVar";
+            this.btnWriteLargeVar.Size = new System.Drawing.Size(92, 23);
+            this.btnWriteLargeVar.TabIndex = 22;
+            this.btnWriteLargeVar.Text = "Write Large";
+            this.btnWriteLargeVar.UseVisualStyleBackColor = true;
+            this.btnWriteLargeVar.Click += new System.EventHandler(this.btnWriteLargeVar_Click);
             // 
             // tbByteArr
             // 
@@ -270,7 +270,7 @@ namespace GMAS_Lib_test
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.tbByteArr);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnWriteLargeVar);
             this.Controls.Add(this.btnReadLargeVar);
             this.Controls.Add(this.cmbLargeVarType);
             this.Controls.Add(this.label8);
@@ -324,7 +324,7 @@ namespace GMAS_Lib_test
         private System.Windows.Forms.ComboBox cmbLargeVarType;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Button btnReadLargeVar;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnWriteLargeVar;
         private System.Windows.Forms.TextBox tbByteArr;
     }
 }

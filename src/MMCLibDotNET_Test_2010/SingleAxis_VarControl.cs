@@ -400,7 +400,7 @@ namespace GMAS_Lib_test
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnWriteLargeVar_Click(object sender, EventArgs e)
         {
             ushort index;
             string txt = tbIndex.Text;

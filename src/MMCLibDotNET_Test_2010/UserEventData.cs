@@ -38,7 +38,7 @@ namespace GMAS_Lib_test
 
     public class ConnectivityData
     {
-        public ulong AsyncRequst;
+        public ulong AsyncRequest;
         public ulong AsyncResponse;
         public Boolean IsCANInternal;
 
