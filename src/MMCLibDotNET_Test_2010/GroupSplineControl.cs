@@ -165,8 +165,8 @@ namespace GMAS_Lib_test
                 while (true)
                 {
                     groupStatus = ConnectData.GroupAxis.GroupReadStatus(ref errorValue);
-                    if ((groupStatus & 0x20000) == 0x20000
-                        || (groupStatus & 0x4000) == 0x4000)
+                    if (((MC_STATE_GROUP)groupStatus & MC_STATE_GROUP.MC_GROUP_STANDBY_VALID) == MC_STATE_GROUP.MC_GROUP_STANDBY_VALID
+                        || ((MC_STATE_GROUP)groupStatus & MC_STATE_GROUP.MC_GROUP_ERROR_STOP_VALID) == MC_STATE_GROUP.MC_GROUP_ERROR_STOP_VALID)
                         break;
 
                     await Task.Delay(500);
