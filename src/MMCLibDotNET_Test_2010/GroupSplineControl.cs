@@ -193,7 +193,7 @@ namespace GMAS_Lib_test
                 }
 
                 MemHandle = MMCConnection.InitTableEx(ConnectData.Handle, 1000, 2,
-                                                      MC_BUFFERED_MODE_ENUM.Aborting, NC_MOTION_TABLE_TYPE_ENUM.Spline,
+                                                      MC_BUFFERED_MODE_ENUM.mcAborting, NC_MOTION_TABLE_TYPE_ENUM.Spline,
                                                       MC_COORD_SYSTEM_ENUM.OBJECT, NC_ONLINE_SPLINE_MODE_ENUM.PROG_RELATIVE_MOVE,
                                                       0x3C,
                                                       0x05,

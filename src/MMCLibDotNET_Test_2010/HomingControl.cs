@@ -159,7 +159,7 @@ namespace GMAS_Lib_test
             }
 
             //Act
-            if ((state & MC_STATE_SINGLE.mcSingleErrorStop) == MC_STATE_SINGLE.mcSingleErrorStop)
+            if ((state & MC_STATE_SINGLE.MC_ERROR_STOP_SINGLE) == MC_STATE_SINGLE.MC_ERROR_STOP_SINGLE)
             {
                 try
                 {

@@ -136,7 +136,7 @@ namespace MMCLibDotNET_Test_2010
 
         private void OnFinishRes(int comHandle, LoadType type, Error error)
         {
-            if (error != Error.MERROR_NOERROR)
+            if (error != Error.ec_OK)
             {
                 ConnectData.ToOutput(string.Format("Resource Download Failed: {0}", error));
             }
@@ -194,7 +194,7 @@ namespace MMCLibDotNET_Test_2010
 
         private void OnFinishCfg(int comHandle, LoadType type, Error error)
         {
-            if (error != Error.MERROR_NOERROR)
+            if (error != Error.ec_OK)
             {
                 ConnectData.ToOutput(string.Format("Config Download Failed: {0}", error));
             }

@@ -201,13 +201,13 @@ namespace GMAS_Lib_test
                 ConnectData.SingleAxis.GetPIVarInfo(0, PIVarDirection.PI_INPUT, ref pi);
 
                 PI_VAR_UNION pi_var_union = new PI_VAR_UNION();
-                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union);
+                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.FTPI_VT_UNSIGNED32, ref pi_var_union);
 
                 pi_var_union._uint32 = 10;
-                ConnectData.SingleAxis.WritePIVar(0, pi_var_union, VAR_TYPE.NC_UINT32_TYPE);
+                ConnectData.SingleAxis.WritePIVar(0, pi_var_union, VAR_TYPE.FTPI_VT_UNSIGNED32);
 
                 PI_VAR_UNION pi_var_union1 = new PI_VAR_UNION();
-                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.NC_UINT32_TYPE, ref pi_var_union1);
+                ConnectData.SingleAxis.ReadPIVar(0, PIVarDirection.PI_INPUT, VAR_TYPE.FTPI_VT_UNSIGNED32, ref pi_var_union1);
             }
             catch (MMCException ex)
             {

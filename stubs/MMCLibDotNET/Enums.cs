@@ -19,8 +19,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         mcBlendingLow = 2,
         mcBlendingPrevious = 3,
         mcBlendingNext = 4,
-        mcBlendingHigh = 5,
-        Aborting = mcAborting
+        mcBlendingHigh = 5
     }
 
     public enum MC_COORD_SYSTEM_ENUM
@@ -88,8 +87,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         MC_HOMING_SINGLE = 0x400,
         MC_ACCELERATING_SINGLE = 0x800,
         MC_DECCELERATING_SINGLE = 0x1000,
-        MC_CONSTANT_VELOCITY = 0x2000,
-        mcSingleErrorStop = MC_ERROR_STOP_SINGLE
+        MC_CONSTANT_VELOCITY = 0x2000
     }
 
     [Flags]
@@ -166,8 +164,7 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
         FTPI_VT_UNSIGNED32 = 4,
         FTPI_VT_SIGNED32 = 5,
         FTPI_VT_FLOAT = 6,
-        FTPI_VT_MESSAGE = 7,
-        NC_UINT32_TYPE = FTPI_VT_UNSIGNED32
+        FTPI_VT_MESSAGE = 7
     }
 
     public enum LARGE_VAR_TYPE
@@ -197,7 +194,6 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
     public enum Error
     {
         ec_OK = 0,
-        MERROR_NOERROR = ec_OK,
         FILE_NOT_FOUND = 1,
         TRANSFER_FAILED = 2
     }
