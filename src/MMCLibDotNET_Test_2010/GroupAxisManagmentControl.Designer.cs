@@ -22,7 +22,7 @@ namespace GMAS_Lib_test
             this.tbVelocity = new System.Windows.Forms.TextBox();
             this.lblVel = new System.Windows.Forms.Label();
             this.cmbTransMode = new System.Windows.Forms.ComboBox();
-            this.lblTrancPos = new System.Windows.Forms.Label();
+            this.lblTransMode = new System.Windows.Forms.Label();
             this.cmbCoordSystem = new System.Windows.Forms.ComboBox();
             this.lblCoordSystem = new System.Windows.Forms.Label();
             this.lblBufMode = new System.Windows.Forms.Label();
@@ -64,7 +64,7 @@ namespace GMAS_Lib_test
             this.groupBox1.Controls.Add(this.tbVelocity);
             this.groupBox1.Controls.Add(this.lblVel);
             this.groupBox1.Controls.Add(this.cmbTransMode);
-            this.groupBox1.Controls.Add(this.lblTrancPos);
+            this.groupBox1.Controls.Add(this.lblTransMode);
             this.groupBox1.Controls.Add(this.cmbCoordSystem);
             this.groupBox1.Controls.Add(this.lblCoordSystem);
             this.groupBox1.Controls.Add(this.lblBufMode);
@@ -131,14 +131,14 @@ namespace GMAS_Lib_test
             this.cmbTransMode.Size = new System.Drawing.Size(121, 21);
             this.cmbTransMode.TabIndex = 21;
             // 
-            // lblTrancPos
+            // lblTransMode
             // 
-            this.lblTrancPos.AutoSize = true;
-            this.lblTrancPos.Location = new System.Drawing.Point(183, 61);
-            this.lblTrancPos.Name = "lblTrancPos";
-            this.lblTrancPos.Size = new System.Drawing.Size(72, 13);
-            this.lblTrancPos.TabIndex = 20;
-            this.lblTrancPos.Text = "Transit.Param";
+            this.lblTransMode.AutoSize = true;
+            this.lblTransMode.Location = new System.Drawing.Point(183, 61);
+            this.lblTransMode.Name = "lblTransMode";
+            this.lblTransMode.Size = new System.Drawing.Size(72, 13);
+            this.lblTransMode.TabIndex = 20;
+            this.lblTransMode.Text = "Transit.Param";
             // 
             // cmbCoordSystem
             // 
@@ -421,7 +421,7 @@ namespace GMAS_Lib_test
         private System.Windows.Forms.TextBox tbVelocity;
         private System.Windows.Forms.Label lblVel;
         private System.Windows.Forms.ComboBox cmbTransMode;
-        private System.Windows.Forms.Label lblTrancPos;
+        private System.Windows.Forms.Label lblTransMode;
         private System.Windows.Forms.TextBox tbSuperimposed;
         private System.Windows.Forms.Label lblSuperImp;
         private System.Windows.Forms.Panel groupBox2;
