@@ -45,7 +45,7 @@ namespace MMCLibDotNET_Test_2010
             comboBoxReaction.SelectedIndex = 0;
         }
 
-        // the error code of the text box, with a connection to ask
+        // reads the error code from the text box; false without a connection or on a bad number
         private bool ReadErrorCode(out short code)
         {
             code = 0;
